@@ -7,6 +7,7 @@ namespace SampleApp {
     using System.Linq;
     using System.Runtime.CompilerServices;
     using System.Windows;
+    using System.Windows.Controls;
 
     /// <summary>
     /// Every property here builds its data afresh on each read, so a binding that reads it twice
@@ -56,5 +57,21 @@ namespace SampleApp {
     }
 
     public partial class App : Application {
+    }
+
+    public partial class MainWindow : Window {
+        public MainWindow() {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Keeps in the list just the customers that the ViewModel's MyFilter suggests for the
+        /// typed text.
+        /// </summary>
+        private void CustomerText_TextChanged(object sender, TextChangedEventArgs e) {
+            var text = ((TextBox)sender).Text;
+            var filter = ((ViewModel)DataContext).MyFilter;
+            CustomerList.Items.Filter = item => filter(item, text);
+        }
     }
 }
