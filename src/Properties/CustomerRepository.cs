@@ -15,7 +15,7 @@ namespace SampleApp.Properties {
             // Entries that omit ClubMembershipType get the enum default, Premium. Only the entries
             // that set it become Platinum.
             var items = new List<Customer>() {
-                #region MyRegion
+                #region Sample customers
                 new Customer(){ Id=1,
                     ClubMembershipType=ClubMembershipTypes.Platinum,
                     Gender=Gender.Female,
